@@ -317,9 +317,8 @@ namespace ReaderDemo
         {
             while (IsRead)
             {
-                // TimeSpan.Milliseconds is only the 0–999 millisecond part of the difference, not
-                // the total elapsed time.
-                if (DateTime.Now.Subtract(ATDate).Milliseconds > InvTime)
+                // The command is resent once InvTime ms in all have passed since the last reply.
+                if (DateTime.Now.Subtract(ATDate).TotalMilliseconds > InvTime)
                 {
                     byte[] ATData = HexStringToByteArray(InvAT);
                     if (AppConfig.SelPort == "RS232")
@@ -386,7 +385,7 @@ namespace ReaderDemo
             {
                 try
                 {
-                    if (ATType == 0 || ATType == 1 || ATType == 2)
+                    if (ATType == 0 || ATType == 1 || ATType == 2 || ATType == 3)
                     {
                         // One receive takes up to 70000 bytes, and the data is handed on as a hex
                         // string.
@@ -448,6 +447,8 @@ namespace ReaderDemo
                         string _UII = "";
                         string _PackID = "1";
                         string _Power = "N/A";
+                        // Every entry of the frame is kept, and each one is sent to the grid.
+                        List<string[]> _Tags = new List<string[]>();
                         switch (AppConfig.SelReader)
                         {
                             case "322":
@@ -467,9 +468,8 @@ namespace ReaderDemo
                                         try
                                         {
                                             int Lent = Convert.ToInt32(LeftStr.Substring(0, 2), 16) * 2;
-                                            // Each pass overwrites _UII, so the message carries
-                                            // the last entry in the frame.
                                             _UII = LeftStr.Substring(2, Lent);
+                                            _Tags.Add(new string[] { _UII, _PackID, _Power });
                                             LeftStr = LeftStr.Substring(Lent + 2, LeftStr.Length - (Lent + 2));
                                         }
                                         catch
@@ -493,6 +493,7 @@ namespace ReaderDemo
                                             int Lent = Convert.ToInt32(LeftStr.Substring(0, 2), 16) * 2;
                                             _UII = LeftStr.Substring(2, Lent);
                                             _Power = Convert.ToInt32(LeftStr.Substring(Lent + 2, 2), 16).ToString();
+                                            _Tags.Add(new string[] { _UII, _PackID, _Power });
                                             // The cursor skips the length byte, the data and the
                                             // power byte (Lent + 4 characters).
                                             LeftStr = LeftStr.Substring(Lent + 4, LeftStr.Length - (Lent + 4));
@@ -525,6 +526,7 @@ namespace ReaderDemo
                                             int Lent = Convert.ToInt32(LeftStr.Substring(0, 2), 16) * 2;
                                             _UII = LeftStr.Substring(2, Lent);
                                             _Power = Convert.ToInt32(LeftStr.Substring(Lent + 2, 2), 16).ToString();
+                                            _Tags.Add(new string[] { _UII, _PackID, _Power });
                                             LeftStr = LeftStr.Substring(Lent + 4, LeftStr.Length - (Lent + 4));
                                         }
                                         catch
@@ -553,6 +555,7 @@ namespace ReaderDemo
                                             // binary string in the antenna column.
                                             _PackID = Convert.ToString(Convert.ToInt32(CrcTemp.Substring(8, 2), 16), 2).PadLeft(16, '0');
                                             _Power = Convert.ToInt32(LeftStr.Substring(Lent + 2, 2), 16).ToString();
+                                            _Tags.Add(new string[] { _UII, _PackID, _Power });
                                             LeftStr = LeftStr.Substring(Lent + 4, LeftStr.Length - (Lent + 4));
                                         }
                                         catch
@@ -569,31 +572,35 @@ namespace ReaderDemo
                         // waits for the next receive.
                         if (string.IsNullOrEmpty(_UII))
                             return;
-                        string Csall = _UII;
-                        // Text conversion applies only to EPC reads. TID data stays hex.
-                        if (cbo_zascii.Checked && rb_tid.Checked == false)
+                        foreach (string[] _Tag in _Tags)
                         {
-                            Csall = RFIDConvert.RFIDIsMatch(_UII);
-                        }
-                        else if (cbo_zcn.Checked && rb_tid.Checked == false)
-                        {
-                            Csall = RFIDConvert.GetChsFromHex(_UII);
-                        }
-                        // The field order must match the split in DefWndProc: data, antenna,
-                        // power, raw frame.
-                        string CrctData = Csall + "," + _PackID + "," + _Power + "," + CrcTemp;
-                        this.Invoke((EventHandler)delegate
-                        {
-                            IntPtr Intptr = IntPtr.Zero;
-
-                            // The message is sent to this program's own window, found by its
-                            // title. DefWndProc then updates the grid on the UI thread.
-                            Intptr = FindWindow(null, "UHFReaderDEMO");
-                            if (Intptr != IntPtr.Zero)
+                            _UII = _Tag[0];
+                            string Csall = _UII;
+                            // Text conversion applies only to EPC reads. TID data stays hex.
+                            if (cbo_zascii.Checked && rb_tid.Checked == false)
                             {
-                                SendMessage(Intptr, WM_SENDTAG, IntPtr.Zero, CrctData);
+                                Csall = RFIDConvert.RFIDIsMatch(_UII);
                             }
-                        });
+                            else if (cbo_zcn.Checked && rb_tid.Checked == false)
+                            {
+                                Csall = RFIDConvert.GetChsFromHex(_UII);
+                            }
+                            // The field order must match the split in DefWndProc: data, antenna,
+                            // power, raw frame.
+                            string CrctData = Csall + "," + _Tag[1] + "," + _Tag[2] + "," + CrcTemp;
+                            this.Invoke((EventHandler)delegate
+                            {
+                                IntPtr Intptr = IntPtr.Zero;
+
+                                // The message is sent to this program's own window, found by its
+                                // title. DefWndProc then updates the grid on the UI thread.
+                                Intptr = FindWindow(null, "UHFReaderDEMO");
+                                if (Intptr != IntPtr.Zero)
+                                {
+                                    SendMessage(Intptr, WM_SENDTAG, IntPtr.Zero, CrctData);
+                                }
+                            });
+                        }
                     }
                     else
                     {
@@ -1206,9 +1213,9 @@ namespace ReaderDemo
                         string ASCII = "";
                         if (cbo_hex.Checked)
                         {
-                            ASCII = s;
-                            // s is converted again on every outer pass.
-                            s = RFIDConvert.HexStringToString(s);
+                            // Every value is the same conversion of prefix + suffix.
+                            ASCII = string.Format("{0}{1}", q, h);
+                            s = RFIDConvert.HexStringToString(ASCII);
                         }
                         for (int c = 0; c < in_copy.Value; c++)
                         {
@@ -1243,7 +1250,7 @@ namespace ReaderDemo
                     LwriteIndex = 0;
                     Task<List<MImportData>> task = Task.Run<List<MImportData>>(() =>
                     {
-                        return GetFileData(openFileDialog.FileName, cbo_hex.Checked, cbo_import_for.Checked, cbo_qty.Checked);
+                        return GetFileData(openFileDialog.FileName, !cbo_hex.Checked, cbo_import_for.Checked, cbo_qty.Checked);
                     });
                     // Waiting on the task blocks the UI thread until the whole file is parsed.
                     task.Wait();
@@ -1531,21 +1538,9 @@ namespace ReaderDemo
             {
                 if (SocketPort.Connected)
                 {
+                    // The reply is taken by the receive thread StartRead, which is already waiting
+                    // in Receive.
                     SocketPort.Send(wtd);
-                    System.Threading.Thread.Sleep(50);
-                    byte[] Temp = new byte[2048];
-                    int len = SocketPort.Receive(Temp);
-                    if (len > 0)
-                    {
-                        byte[] data = new byte[len];
-                        Array.Copy(Temp, data, len);
-                        string strdata = BitConverter.ToString(data).Replace("-", "");
-                        int longs = Convert.ToInt32(strdata.Substring(0, 2), 16) * 2 + 2;
-                        string Crctemp = strdata.Substring(0, longs);
-                        if (DLLCRC16.CheckCRC(Crctemp))
-                        {
-                        }
-                    }
                 }
                 else
                 {
