@@ -103,18 +103,25 @@ namespace ReaderDemo.Tests
 
         public string Log { get { return Find<TextBox>("txt_Log").Text; } }
 
-        /// <summary>设备连接 over TCP to the reader stand-in, as a user fills the dialog.</summary>
-        public void Connect(int port, string model, string ip = "127.0.0.1")
+        /// <summary>设备连接 over TCP to the reader stand-in, as a user fills the dialog; then the answers to what follows.</summary>
+        public void Connect(int port, string model, string ip = "127.0.0.1", params Action<Form>[] then)
         {
             Answer(dialog =>
             {
                 Find<TextBox>(dialog, "txt_ip").Text = ip;
                 Find<TextBox>(dialog, "txt_port").Text = port.ToString();
                 Find<ComboBox>(dialog, "cbo_reader").SelectedIndex = Array.IndexOf(new[] { "322", "302", "5", "8" }, model);
-                Find<Button>(dialog, "btn_ok").PerformClick();
+                Ok(dialog, "btn_ok");
             });
+            foreach (Action<Form> answer in then) Answer(answer);
             Menu("设备连接(&C)").PerformClick();
             Pump(100);
+        }
+
+        /// <summary>Clicks a dialog's button once the timer's tick is over, so its message boxes are answered too.</summary>
+        public static void Ok(Form dialog, string button)
+        {
+            dialog.BeginInvoke((MethodInvoker)delegate { Find<Button>(dialog, button).PerformClick(); });
         }
 
         /// <summary>Saves or opens path in the file dialog that opens next.</summary>
