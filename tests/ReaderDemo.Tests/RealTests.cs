@@ -18,7 +18,7 @@ namespace ReaderDemo.Tests
         const string Epc1 = "E20000000000000000000001";
         const string Epc2 = "E20000000000000000000002";
 
-        static int FreePort()
+        internal static int FreePort()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
