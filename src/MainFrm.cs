@@ -80,11 +80,13 @@ namespace ReaderDemo
                         ReaderPort.Close();
                     }
                     // The TCP receive thread is aborted only when the socket was connected.
+                    // The receive thread is aborted while it waits in Receive, before the socket is
+                    // closed: Mono crashes aborting a thread that is throwing from a closed socket.
                     if (SocketPort.Connected)
                     {
+                        clientThread.Abort();
                         SocketPort.Shutdown(SocketShutdown.Both);
                         SocketPort.Close();
-                        clientThread.Abort();
                     }
                 }
             }
@@ -116,9 +118,9 @@ namespace ReaderDemo
                     {
                         gb_inv.Enabled = false;
                         gb_power.Enabled = false;
+                        clientThread.Abort();
                         SocketPort.Shutdown(SocketShutdown.Both);
                         SocketPort.Close();
-                        clientThread.Abort();
                     }
                 }
                 gb_inv.Enabled = false;
@@ -1581,9 +1583,10 @@ namespace ReaderDemo
                         tcplist.tempSocket[i] = null;
                     }
                 }
-                // Closing the listening socket makes Accept throw, which ends StartListening.
-                if (newsock != null) newsock.Close();
+                // The listener thread is aborted while it waits in Accept, then the listening
+                // socket is closed (as for the receive thread in btn_close_Click).
                 if (listenThread != null) { listenThread.Abort(); }
+                if (newsock != null) newsock.Close();
                 gbReal.Enabled = true;
                 btn_Conn.Enabled = true;
                 BlgServer = false;
