@@ -79,9 +79,9 @@ namespace ReaderDemo
                     {
                         ReaderPort.Close();
                     }
-                    // The TCP receive thread is aborted only when the socket was connected.
-                    // The receive thread is aborted while it waits in Receive, before the socket is
-                    // closed: Mono crashes aborting a thread that is throwing from a closed socket.
+                    // The TCP receive thread is aborted only when the socket was connected, while it
+                    // waits in Receive and before the socket is closed: Mono crashes aborting a
+                    // thread that is throwing from a closed socket.
                     if (SocketPort.Connected)
                     {
                         clientThread.Abort();

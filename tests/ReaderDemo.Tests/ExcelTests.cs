@@ -73,8 +73,7 @@ namespace ReaderDemo.Tests
                 ui.Find<Button>("btn_real").PerformClick();
                 ui.Field<ToolStripMenuItem>("toolStripMenuItem4").PerformClick();
                 Assert.Equal("请先停止监控，再导出数据！", ui.Messages.Last());
-                typeof(MainFrm).GetMethod("RealData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(ui.Form, new object[] { ReaderSim.Reader.Frame("00EE0001" + "04" + "E2001234" + "50"), "127.0.0.1:1" });
+                ui.Call("RealData", ReaderSim.Reader.Frame("00EE0001" + "04" + "E2001234" + "50"), "127.0.0.1:1");
                 Assert.True(Ui.Until(() => ui.Find<DataGridView>("dataGridreal").Rows.Count == 1));
                 ui.Find<Button>("btn_real").PerformClick();
                 string real = Path.Combine(Dir, "实时查询记录.xlsx");

@@ -114,30 +114,29 @@ namespace ReaderDemo.Tests
             using (Ui ui = new Ui())
             {
                 AppConfig.SelReader = "302";
-                System.Reflection.MethodInfo split = typeof(MainFrm).GetMethod("USplitData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                typeof(MainFrm).GetField("ATType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ui.Form, 1);
-                typeof(MainFrm).GetField("IsRead", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ui.Form, true);
+                ui.Set("ATType", 1);
+                ui.Set("IsRead", true);
                 string twoTags = ReaderSim.Reader.Frame("000101" + "0102" + "0C" + Epc1 + "40" + "0C" + Epc2 + "41");
                 string noTag = ReaderSim.Reader.Frame("00010101" + "00");
                 string badCrc = twoTags.Substring(0, twoTags.Length - 1) + (twoTags.EndsWith("0") ? "1" : "0");
                 try
                 {
                     // A bad CRC drops all that is buffered, the good frame behind it too.
-                    split.Invoke(ui.Form, new object[] { badCrc + twoTags });
+                    ui.Call("USplitData", badCrc + twoTags);
                     Ui.Pump(200);
                     Assert.Null(Grid(ui));
 
                     // A frame with no tag ends the call; the frame behind it waits for the next receive.
-                    split.Invoke(ui.Form, new object[] { noTag + twoTags });
+                    ui.Call("USplitData", noTag + twoTags);
                     Ui.Pump(200);
                     Assert.Null(Grid(ui));
-                    split.Invoke(ui.Form, new object[] { "" });
+                    ui.Call("USplitData", "");
                     Assert.True(Ui.Until(() => Count(ui, Epc1) == 1 && Count(ui, Epc2) == 1));
                     Assert.Equal("65", Grid(ui).Rows[1]["Lrssi"]);
                 }
                 finally
                 {
-                    typeof(MainFrm).GetField("IsRead", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(ui.Form, false);
+                    ui.Set("IsRead", false);
                 }
             }
         }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -127,20 +126,19 @@ namespace ReaderDemo.Tests
             int port = FreePort();
             using (Ui ui = Monitor(port))
             {
-                MethodInfo real = typeof(MainFrm).GetMethod("RealData", BindingFlags.NonPublic | BindingFlags.Instance);
                 string frame1 = ReaderSim.Reader.Frame("00EE0001" + "0C" + Epc1 + "50");
                 string frame2 = ReaderSim.Reader.Frame("00EE0002" + "0C" + Epc2 + "51");
                 string bad = frame2.Substring(0, frame2.Length - 2) + "00";
 
                 // Leading bytes before a frame are dropped, and a frame split over two receives waits.
-                real.Invoke(ui.Form, new object[] { "0102" + frame1.Substring(0, 20), "A" });
+                ui.Call("RealData", "0102" + frame1.Substring(0, 20), "A");
                 Ui.Pump(100);
                 Assert.Null(Grid(ui));
-                real.Invoke(ui.Form, new object[] { frame1.Substring(20), "A" });
+                ui.Call("RealData", frame1.Substring(20), "A");
                 Assert.True(Ui.Until(() => Row(ui, Epc1) != null));
 
                 // A frame with a bad CRC is skipped, and the good one behind it still listed.
-                real.Invoke(ui.Form, new object[] { bad + frame2, "A" });
+                ui.Call("RealData", bad + frame2, "A");
                 Assert.True(Ui.Until(() => Row(ui, Epc2) != null));
                 Assert.Equal("1", Row(ui, Epc2)["Lqty"]);
                 Assert.Equal("0000000000000010", Row(ui, Epc2)["Lant"]);
@@ -148,7 +146,7 @@ namespace ReaderDemo.Tests
                 // 转中文 shows GB2312 tag data as text.
                 ui.Find<CheckBoxX>("checkBoxX1").Checked = true;
                 string chinese = BitConverter.ToString(Encoding.GetEncoding("GB2312").GetBytes("标签")).Replace("-", "");
-                real.Invoke(ui.Form, new object[] { ReaderSim.Reader.Frame("00EE0001" + "04" + chinese + "50"), "A" });
+                ui.Call("RealData", ReaderSim.Reader.Frame("00EE0001" + "04" + chinese + "50"), "A");
                 Assert.True(Ui.Until(() => Row(ui, "标签") != null));
             }
         }

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 

@@ -76,6 +76,17 @@ namespace ReaderDemo.Tests
             return (T)typeof(MainFrm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
+        public void Set(string field, object value)
+        {
+            typeof(MainFrm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, value);
+        }
+
+        /// <summary>Calls one of the window's own private methods, as its threads do.</summary>
+        public void Call(string method, params object[] args)
+        {
+            typeof(MainFrm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+        }
+
         public static T Find<T>(Control root, string name) where T : Control
         {
             return (T)root.Controls.Find(name, true).Single();
