@@ -65,7 +65,7 @@ namespace ReaderSim
             return frame + Crc(frame);
         }
 
-        static byte[] Bytes(string hex)
+        public static byte[] Bytes(string hex)
         {
             return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
         }

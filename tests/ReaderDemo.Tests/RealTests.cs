@@ -78,10 +78,20 @@ namespace ReaderDemo.Tests
 
                 // Two readers at once, one of them holding ASCII text, shown converted.
                 ui.Find<CheckBoxX>("checkBoxX2").Checked = true;
-                Push(port, 20, BitConverter.ToString(Encoding.ASCII.GetBytes("TAG-0001")).Replace("-", ""));
-                Push(port, 20, BitConverter.ToString(Encoding.ASCII.GetBytes("TAG-0002")).Replace("-", ""));
+                TcpClient[] readers = { new TcpClient("127.0.0.1", port), new TcpClient("127.0.0.1", port) };
                 Assert.True(Ui.Until(() => clients.Items.Count == 2));
-                Assert.True(Ui.Until(() => Row(ui, "TAG-0001") != null && Row(ui, "TAG-0002") != null));
+                for (int i = 0; i < readers.Length; i++)
+                {
+                    string text = "TAG-000" + (i + 1);
+                    string hex = BitConverter.ToString(Encoding.ASCII.GetBytes(text)).Replace("-", "");
+                    byte[] frame = ReaderSim.Reader.Bytes(ReaderSim.Reader.Frame("00EE0001" + "08" + hex + "50"));
+                    readers[i].GetStream().Write(frame, 0, frame.Length);
+                    Assert.True(Ui.Until(() => Row(ui, text) != null));
+                }
+                foreach (TcpClient reader in readers)
+                {
+                    reader.Close();
+                }
                 Assert.True(Ui.Until(() => clients.Items.Count == 0));
 
                 ui.Field<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
