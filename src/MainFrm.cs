@@ -1210,15 +1210,15 @@ namespace ReaderDemo
                     btn_generate.Enabled = false;
                     btn_import.Enabled = false;
                     lv_writeData.Items.Clear();
+                    // Every value is the same conversion of prefix + suffix, made once.
+                    string ASCII = "";
+                    if (cbo_hex.Checked)
+                    {
+                        ASCII = s;
+                        s = RFIDConvert.HexStringToString(s);
+                    }
                     for (int i = 1; i <= in_sum.Value; i++)
                     {
-                        string ASCII = "";
-                        if (cbo_hex.Checked)
-                        {
-                            // Every value is the same conversion of prefix + suffix.
-                            ASCII = string.Format("{0}{1}", q, h);
-                            s = RFIDConvert.HexStringToString(ASCII);
-                        }
                         for (int c = 0; c < in_copy.Value; c++)
                         {
                             lv_writeData.Items.Add(new ListViewItem(new string[]{ (lv_writeData.Items.Count+1).ToString(),

@@ -37,11 +37,9 @@ namespace ReaderDemo.Tests
             return dt == null ? null : dt.AsEnumerable().FirstOrDefault(r => (string)r["LData"] == data);
         }
 
-        static Thread Push(int port, int rounds, params string[] epcs)
+        static void Push(int port, int rounds, params string[] epcs)
         {
-            Thread pusher = new Thread(() => ReaderSim.Reader.Push("127.0.0.1", port, rounds, epcs)) { IsBackground = true };
-            pusher.Start();
-            return pusher;
+            new Thread(() => ReaderSim.Reader.Push("127.0.0.1", port, rounds, epcs)) { IsBackground = true }.Start();
         }
 
         static Ui Monitor(int port)
