@@ -867,9 +867,10 @@ namespace ReaderDemo
                         }
                         else
                         {
-                            AppConfig.SendMsg(this, "已全部写完");
-                            // IsWrite is still true here, so this call switches writing off.
+                            // IsWrite is still true here, so this call switches writing off. It comes
+                            // before the message, as the write timer ticks on while a message box is open.
                             btn_write_Click(null, null);
+                            AppConfig.SendMsg(this, "已全部写完");
                         }
                     }
                     else

@@ -18,6 +18,8 @@ namespace ReaderSim
         public readonly string Model;
         public readonly List<string> Tags;
         public int Power = 30;
+        /// <summary>Every EPC written to the tag, in order.</summary>
+        public readonly List<string> Written = new List<string>();
 
         public Reader(string model, IEnumerable<string> epcs)
         {
@@ -126,6 +128,8 @@ namespace ReaderSim
                         // [len][adr][04][words][pwd 4 bytes][epc]
                         int words = Convert.ToInt32(frame.Substring(6, 2), 16);
                         Tags[0] = frame.Substring(16, words * 4);
+                        Written.Add(Tags[0]);
+                        Console.WriteLine("write " + Tags[0]);
                         return Frame("00" + "04" + "00");
                     case "2F":
                         Power = Convert.ToInt32(frame.Substring(6, 2), 16);

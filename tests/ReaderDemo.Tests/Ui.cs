@@ -23,6 +23,9 @@ namespace ReaderDemo.Tests
         public readonly List<string> Messages = new List<string>();
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        /// <summary>The message box with this text is left open for 3 s, as a user reads it, before it is closed.</summary>
+        public string Hold;
+        readonly Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
 
         public Ui()
         {
@@ -33,7 +36,10 @@ namespace ReaderDemo.Tests
                     FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text != null)
                     {
-                        Messages.Add((string)text.GetValue(dialog));
+                        string message = (string)text.GetValue(dialog);
+                        if (message == Hold && !opened.ContainsKey(dialog)) opened[dialog] = DateTime.Now;
+                        if (message == Hold && DateTime.Now < opened[dialog].AddSeconds(3)) continue;
+                        Messages.Add(message);
                         dialog.Close();
                     }
                     else if (answers.Count > 0)

@@ -126,11 +126,16 @@ namespace ReaderDemo.Tests
                 Assert.Equal(new[] { "N", "N" }, Rows(ui).Select(r => r[4]));
                 Assert.Equal(reader.Reader.Tags, new[] { "E2000000000000000000FFFF" });
 
+                // 已全部写完 stays open longer than the write interval, as a user reads it.
+                ui.Hold = "已全部写完";
                 ui.Click("btn_write");
                 Assert.Equal("停止写入", ui.Find<Button>("btn_write").Text);
                 Assert.True(Ui.Until(() => ui.Messages.Contains("已全部写完")));
+                Ui.Pump(1500);
                 Assert.Equal(new[] { "Y", "Y" }, Rows(ui).Select(r => r[4]));
                 Assert.Equal("开始写入", ui.Find<Button>("btn_write").Text);
+                Assert.Equal(new[] { "E20000000000000000000001", "E20000000000000000000002" }, reader.Reader.Written);
+                Assert.DoesNotContain(ui.Messages, m => m.StartsWith("数据写入错误"));
                 Assert.Contains("数据写入AT指令：1500040600000000E20000000000000000000002", ui.Log);
                 Assert.Equal("E20000000000000000000002", reader.Reader.Tags[0]);
 
