@@ -1032,6 +1032,7 @@ namespace ReaderDemo
         }
 
         string _TemData = string.Empty;
+        readonly object _RealLock = new object();
         int _RealSum = 0;
 
         string InvAT = string.Empty;
@@ -1675,7 +1676,11 @@ namespace ReaderDemo
                     if (Recv > 0)
                     {
                         strdata = BitConverter.ToString(data, 0, Recv).Replace("-", "");
-                        RealData(strdata, ip.ToString() + ":" + nport.ToString());
+                        // One client at a time hands its data to the shared buffer.
+                        lock (_RealLock)
+                        {
+                            RealData(strdata, ip.ToString() + ":" + nport.ToString());
+                        }
                     }
                     else
                     {
@@ -1726,8 +1731,8 @@ namespace ReaderDemo
 
         private void RealData(string Tem, string IP)
         {
-            // All client connections append to this one buffer, which is also cleared when
-            // monitoring starts.
+            // All client connections append to this one buffer, one at a time (ServiceClient
+            // holds _RealLock), and it is also cleared when monitoring starts.
             _TemData += Tem;
             while (!string.IsNullOrEmpty(_TemData))
             {

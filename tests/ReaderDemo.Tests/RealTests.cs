@@ -74,18 +74,36 @@ namespace ReaderDemo.Tests
                 Assert.Equal("2", ui.Find<Label>("lbl_realCount").Text);
                 Assert.True(Ui.Until(() => clients.Items.Count == 0));
 
-                // Two readers at once, one of them holding ASCII text, shown converted.
+                // Two readers pushing at once, 40 rounds each of their own ASCII text tags, shown converted.
                 ui.Find<CheckBoxX>("checkBoxX2").Checked = true;
                 TcpClient[] readers = { new TcpClient("127.0.0.1", port), new TcpClient("127.0.0.1", port) };
                 Assert.True(Ui.Until(() => clients.Items.Count == 2));
+                string[][] tags = { new[] { "TAG-A001", "TAG-A002" }, new[] { "TAG-B001", "TAG-B002" } };
+                Thread[] pushes = Enumerable.Range(0, 2).Select(i => new Thread(() =>
+                {
+                    for (int r = 0; r < 40; r++)
+                    {
+                        foreach (string text in tags[i])
+                        {
+                            string hex = BitConverter.ToString(Encoding.ASCII.GetBytes(text)).Replace("-", "");
+                            byte[] frame = ReaderSim.Reader.Bytes(ReaderSim.Reader.Frame("00EE0001" + "08" + hex + "50"));
+                            readers[i].GetStream().Write(frame, 0, frame.Length);
+                            Thread.Sleep(20);
+                        }
+                    }
+                })).ToArray();
+                foreach (Thread push in pushes) push.Start();
+                Assert.True(Ui.Until(() => pushes.All(p => !p.IsAlive)));
+                Ui.Pump(500);
                 for (int i = 0; i < readers.Length; i++)
                 {
-                    string text = "TAG-000" + (i + 1);
-                    string hex = BitConverter.ToString(Encoding.ASCII.GetBytes(text)).Replace("-", "");
-                    byte[] frame = ReaderSim.Reader.Bytes(ReaderSim.Reader.Frame("00EE0001" + "08" + hex + "50"));
-                    readers[i].GetStream().Write(frame, 0, frame.Length);
-                    Assert.True(Ui.Until(() => Row(ui, text) != null));
+                    foreach (string text in tags[i])
+                    {
+                        Assert.Equal("40", Row(ui, text)["Lqty"]);
+                        Assert.Equal("127.0.0.1:" + ((IPEndPoint)readers[i].Client.LocalEndPoint).Port, Row(ui, text)["LIP"]);
+                    }
                 }
+                Assert.Equal("166", ui.Find<Label>("lbl_realSum").Text);
                 foreach (TcpClient reader in readers)
                 {
                     reader.Close();
