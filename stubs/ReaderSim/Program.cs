@@ -163,19 +163,24 @@ namespace ReaderSim
         {
             using (TcpClient client = new TcpClient(host, port))
             {
-                NetworkStream stream = client.GetStream();
-                for (int r = 0; r < rounds; r++)
-                {
-                    for (int i = 0; i < epcs.Length; i++)
-                    {
-                        string epc = epcs[i];
-                        // adr, EE00, antenna, data length, data, rssi
-                        byte[] frame = Bytes(Frame("00" + "EE00" + "01" + (epc.Length / 2).ToString("X2") + epc + (0x50 + i).ToString("X2")));
-                        stream.Write(frame, 0, frame.Length);
-                        Thread.Sleep(20);
-                    }
-                }
+                Push(client.GetStream(), rounds, epcs);
                 Thread.Sleep(200);
+            }
+        }
+
+        /// <summary>Pushes every tag rounds times on a connection to the real-time server.</summary>
+        public static void Push(NetworkStream stream, int rounds, string[] epcs)
+        {
+            for (int r = 0; r < rounds; r++)
+            {
+                for (int i = 0; i < epcs.Length; i++)
+                {
+                    string epc = epcs[i];
+                    // adr, EE00, antenna, data length, data, rssi
+                    byte[] frame = Bytes(Frame("00" + "EE00" + "01" + (epc.Length / 2).ToString("X2") + epc + (0x50 + i).ToString("X2")));
+                    stream.Write(frame, 0, frame.Length);
+                    Thread.Sleep(20);
+                }
             }
         }
     }

@@ -80,18 +80,7 @@ namespace ReaderDemo.Tests
                 Assert.True(Ui.Until(() => clients.Items.Count == 2));
                 string[][] tags = { new[] { "TAG-A001", "TAG-A002" }, new[] { "TAG-B001", "TAG-B002" } };
                 Thread[] pushes = Enumerable.Range(0, 2).Select(i => new Thread(() =>
-                {
-                    for (int r = 0; r < 40; r++)
-                    {
-                        foreach (string text in tags[i])
-                        {
-                            string hex = BitConverter.ToString(Encoding.ASCII.GetBytes(text)).Replace("-", "");
-                            byte[] frame = ReaderSim.Reader.Bytes(ReaderSim.Reader.Frame("00EE0001" + "08" + hex + "50"));
-                            readers[i].GetStream().Write(frame, 0, frame.Length);
-                            Thread.Sleep(20);
-                        }
-                    }
-                })).ToArray();
+                    ReaderSim.Reader.Push(readers[i].GetStream(), 40, tags[i].Select(RFIDConvert.HexStringToString).ToArray()))).ToArray();
                 foreach (Thread push in pushes) push.Start();
                 Assert.True(Ui.Until(() => pushes.All(p => !p.IsAlive)));
                 Ui.Pump(500);
