@@ -435,8 +435,13 @@ namespace ReaderDemo
                     ATDate = DateTime.Now;
                     // The first byte of a frame counts the bytes that follow it, so the frame
                     // spans that count × 2 + 2 hex characters. For example, a leading "05" gives 5
-                    // × 2 + 2 = 12 characters.
+                    // × 2 + 2 = 12 characters. A frame that has not fully arrived is left in the
+                    // buffer for the next receive, as in RealData.
                     int tLen = Convert.ToInt32(_TemData.Substring(0, 2), 16) * 2 + 2;
+                    if (_TemData.Length < tLen)
+                    {
+                        return;
+                    }
                     string CrcTemp = _TemData.Substring(0, tLen);
                     // The CRC is computed over the whole frame, including its own trailing CRC
                     // bytes, and a "0" result means the frame is intact. Any other result drops

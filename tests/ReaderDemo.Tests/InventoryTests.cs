@@ -109,7 +109,7 @@ namespace ReaderDemo.Tests
         }
 
         [Fact]
-        public void FrameRulesBadCrcNoTagAndSeveralTags()
+        public void FrameRulesBadCrcNoTagSeveralTagsAndSplitFrame()
         {
             using (Ui ui = new Ui())
             {
@@ -133,6 +133,12 @@ namespace ReaderDemo.Tests
                     ui.Call("USplitData", "");
                     Assert.True(Ui.Until(() => Count(ui, Epc1) == 1 && Count(ui, Epc2) == 1));
                     Assert.Equal("65", Grid(ui).Rows[1]["Lrssi"]);
+
+                    // A frame split over two receives waits for its second part.
+                    ui.Call("USplitData", twoTags.Substring(0, 20));
+                    Ui.Pump(100);
+                    ui.Call("USplitData", twoTags.Substring(20));
+                    Assert.True(Ui.Until(() => Count(ui, Epc1) == 2 && Count(ui, Epc2) == 2));
                 }
                 finally
                 {
