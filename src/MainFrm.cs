@@ -1626,8 +1626,25 @@ namespace ReaderDemo
             // The server listens on all local interfaces at the chosen port, with a backlog of 10.
             IPEndPoint ipLocalPoint = new IPEndPoint(IPAddress.Any, int_realPort.Value);
             newsock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-            newsock.Bind(ipLocalPoint);
-            newsock.Listen(10);
+            try
+            {
+                newsock.Bind(ipLocalPoint);
+                newsock.Listen(10);
+            }
+            catch (Exception ex)
+            {
+                // A port that cannot be listened on (one already in use) stops monitoring again on
+                // the UI thread, once this thread has ended, and shows the reason.
+                this.BeginInvoke((EventHandler)delegate
+                {
+                    if (BlgServer)
+                    {
+                        btn_real_Click(null, null);
+                    }
+                    AppConfig.SendMsg(this, "监控错误，原因：" + ex.Message);
+                });
+                return;
+            }
             while (true)
             {
                 try

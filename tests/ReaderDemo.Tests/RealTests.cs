@@ -136,6 +136,22 @@ namespace ReaderDemo.Tests
         }
 
         [Fact]
+        public void PortInUseShowsTheReasonAndMonitoringStops()
+        {
+            int port = FreePort();
+            TcpListener other = new TcpListener(IPAddress.Any, port);
+            other.Start();
+            using (Ui ui = Monitor(port))
+            {
+                Assert.True(Ui.Until(() => ui.Find<Button>("btn_real").Text == "开启监控"));
+                Assert.StartsWith("监控错误，原因：", ui.Messages.Single());
+                Assert.False(ui.Field<bool>("BlgServer"));
+                Assert.True(ui.Find<GroupBox>("gbReal").Enabled);
+            }
+            other.Stop();
+        }
+
+        [Fact]
         public void FrameRulesSplitBadCrcAndLeadingBytes()
         {
             int port = FreePort();
