@@ -1417,9 +1417,9 @@ namespace ReaderDemo
                 try
                 {
                     string s = lv_writeData.Items[LwriteIndex].SubItems[2].Text;
-                    // Word count is hex characters / 4, two digits wide. For example, 24 hex
-                    // characters gives 6 words, written "06".
-                    string wordLen = (s.Length / 4).ToString().PadLeft(2, '0');
+                    // Word count is hex characters / 4, as two hex digits. For example, 24 hex
+                    // characters gives 6 words, written "06", and 40 gives 10, written "0A".
+                    string wordLen = (s.Length / 4).ToString("X2");
                     string ss = string.Format("{0}04{1}{2}{3}", AppConfig.APPReaderConfig.adr, wordLen, txt_pwd.Text.Trim(), s);
                     // The length byte counts the bytes of ss plus the two CRC bytes. For example,
                     // a 40-character ss is 20 bytes, plus 2 = 22, written "16".

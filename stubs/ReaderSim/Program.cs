@@ -127,6 +127,11 @@ namespace ReaderSim
                     case "04":
                         // [len][adr][04][words][pwd 4 bytes][epc]
                         int words = Convert.ToInt32(frame.Substring(6, 2), 16);
+                        if (frame.Length != 20 + words * 4)
+                        {
+                            // 命令长度错误: the word count does not match the EPC sent.
+                            return Frame("00" + "04" + "FD");
+                        }
                         Tags[0] = frame.Substring(16, words * 4);
                         Written.Add(Tags[0]);
                         Console.WriteLine("write " + Tags[0]);

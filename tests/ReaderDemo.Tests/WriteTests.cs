@@ -142,6 +142,14 @@ namespace ReaderDemo.Tests
                 ui.Tab("询查模式");
                 ui.Click("btIventoryG2");
                 Assert.True(Ui.Until(() => ui.Find<DataGridView>("dataGridInventory").Rows.Cast<DataGridViewRow>().Any(r => (string)r.Cells["LData"].Value == "E20000000000000000000002")));
+
+                // Ten words are counted in hex (0A), and the reader takes the whole EPC.
+                const string tenWords = "E200000000000000000000000000000000000001";
+                ui.Tab("标签写卡");
+                Generate(ui, tenWords, "", 1, 1);
+                ui.Click("btn_write");
+                Assert.True(Ui.Until(() => reader.Reader.Written.Count == 3));
+                Assert.Equal(tenWords, reader.Reader.Written.Last());
             }
         }
     }
