@@ -1285,90 +1285,92 @@ namespace ReaderDemo
             Func<List<MImportData>> func = new Func<List<MImportData>>(() =>
             {
                 List<MImportData> list = new List<MImportData>();
-                StreamReader objReader = new StreamReader(FileName);
-                // The first line is treated as a header and skipped.
-                objReader.ReadLine();
-
-                while (!objReader.EndOfStream)
+                using (StreamReader objReader = new StreamReader(FileName))
                 {
-                    string ASCII = "";
-                    string line = objReader.ReadLine();
-                    if (string.IsNullOrEmpty(line))
+                    // The first line is treated as a header and skipped.
+                    objReader.ReadLine();
+
+                    while (!objReader.EndOfStream)
                     {
-                        continue;
-                    }
-                    if (Import_for)//第一列是ASCII 二列是数量
-                    {
-                        string[] Temarry = line.Split(',');
-                        // The row needs a second comma-separated field. An empty quantity field
-                        // skips the row.
-                        if (string.IsNullOrEmpty(Temarry[1]))
+                        string ASCII = "";
+                        string line = objReader.ReadLine();
+                        if (string.IsNullOrEmpty(line))
                         {
                             continue;
                         }
-                        int qty = int.Parse(Temarry[1]);
-                        string s = Temarry[0].Trim();
-                        for (int i = 0; i < qty; i++)
+                        if (Import_for)//第一列是ASCII 二列是数量
                         {
-                            string ss = s;
+                            string[] Temarry = line.Split(',');
+                            // The row needs a second comma-separated field. An empty quantity field
+                            // skips the row.
+                            if (string.IsNullOrEmpty(Temarry[1]))
+                            {
+                                continue;
+                            }
+                            int qty = int.Parse(Temarry[1]);
+                            string s = Temarry[0].Trim();
+                            for (int i = 0; i < qty; i++)
+                            {
+                                string ss = s;
+                                if (!hex)
+                                {
+                                    ASCII = s;
+                                    ss = RFIDConvert.HexStringToString(s);
+                                }
+                                MImportData Data = new MImportData();
+                                Data.LASCII = ASCII;
+                                Data.LEPC = ss;
+                                list.Add(Data);
+                            }
+                        }
+                        else if (Import_qty)//生成流水
+                        {
+                            string[] Temarry = line.Split(',');
+                            if (string.IsNullOrEmpty(Temarry[1]))
+                            {
+                                continue;
+                            }
+                            int qty = int.Parse(Temarry[1]);
+                            string s = Temarry[0].Trim();
+                            int p_qty = 1;
+                            for (int i = 0; i < qty; i++)
+                            {
+                                // The serial is the base text plus a 3-digit running number. For
+                                // example, base "AB" with the third copy gives "AB003".
+                                string fs = string.Format("{0}{1}", s, p_qty.ToString().PadLeft(3, '0'));
+                                // Leading zeros are added until the length is a multiple of 4, for at
+                                // most 5 tries. For example, "AB001" (5 characters) becomes
+                                // "000AB001".
+                                for (int h = 0; h < 5; h++)
+                                {
+                                    if (fs.Length % 4 != 0)
+                                    {
+                                        fs = fs.Insert(0, "0");
+                                    }
+                                    if (fs.Length % 4 == 0)
+                                    {
+                                        break;
+                                    }
+                                }
+                                MImportData Data = new MImportData();
+                                Data.LASCII = ASCII;
+                                Data.LEPC = fs;
+                                list.Add(Data);
+                                p_qty++;
+                            }
+                        }
+                        else
+                        {
                             if (!hex)
                             {
-                                ASCII = s;
-                                ss = RFIDConvert.HexStringToString(s);
+                                ASCII = line;
+                                line = RFIDConvert.HexStringToString(line);
                             }
                             MImportData Data = new MImportData();
                             Data.LASCII = ASCII;
-                            Data.LEPC = ss;
+                            Data.LEPC = line;
                             list.Add(Data);
                         }
-                    }
-                    else if (Import_qty)//生成流水
-                    {
-                        string[] Temarry = line.Split(',');
-                        if (string.IsNullOrEmpty(Temarry[1]))
-                        {
-                            continue;
-                        }
-                        int qty = int.Parse(Temarry[1]);
-                        string s = Temarry[0].Trim();
-                        int p_qty = 1;
-                        for (int i = 0; i < qty; i++)
-                        {
-                            // The serial is the base text plus a 3-digit running number. For
-                            // example, base "AB" with the third copy gives "AB003".
-                            string fs = string.Format("{0}{1}", s, p_qty.ToString().PadLeft(3, '0'));
-                            // Leading zeros are added until the length is a multiple of 4, for at
-                            // most 5 tries. For example, "AB001" (5 characters) becomes
-                            // "000AB001".
-                            for (int h = 0; h < 5; h++)
-                            {
-                                if (fs.Length % 4 != 0)
-                                {
-                                    fs = fs.Insert(0, "0");
-                                }
-                                if (fs.Length % 4 == 0)
-                                {
-                                    break;
-                                }
-                            }
-                            MImportData Data = new MImportData();
-                            Data.LASCII = ASCII;
-                            Data.LEPC = fs;
-                            list.Add(Data);
-                            p_qty++;
-                        }
-                    }
-                    else
-                    {
-                        if (!hex)
-                        {
-                            ASCII = line;
-                            line = RFIDConvert.HexStringToString(line);
-                        }
-                        MImportData Data = new MImportData();
-                        Data.LASCII = ASCII;
-                        Data.LEPC = line;
-                        list.Add(Data);
                     }
                 }
                 return list;
@@ -1769,7 +1771,7 @@ namespace ReaderDemo
                     // Each frame start lies 4 hex characters before the "EE00" marker. If the
                     // marker is missing (-1) or too close to the front to have that prefix, 4
                     // characters are dropped and the search repeats.
-                    if (v1 <= 1)
+                    if (v1 < 4)
                     {
                         _TemData = _TemData.Substring(4);
                         continue;
