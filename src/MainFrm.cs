@@ -323,10 +323,22 @@ namespace ReaderDemo
                 if (DateTime.Now.Subtract(ATDate).TotalMilliseconds > InvTime)
                 {
                     byte[] ATData = HexStringToByteArray(InvAT);
-                    if (AppConfig.SelPort == "RS232")
-                    { ReaderPort.Write(ATData, 0, ATData.Length); }
-                    else
-                    { SocketPort.Send(ATData); }
+                    try
+                    {
+                        if (AppConfig.SelPort == "RS232")
+                        { ReaderPort.Write(ATData, 0, ATData.Length); }
+                        else
+                        { SocketPort.Send(ATData); }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A reader that is gone (its connection closed) ends inventory with the reason.
+                        IsRead = false;
+                        this.BeginInvoke((EventHandler)delegate
+                        {
+                            AppConfig.SendMsg(this, "询查错误，原因：" + ex.Message);
+                        });
+                    }
                     System.Threading.Thread.Sleep(5);
                 }
             }
@@ -1526,40 +1538,50 @@ namespace ReaderDemo
             {
                 return;
             }
-            // ATType 3 makes the serial DataReceived handler drop replies while no inventory runs.
-            ATType = 3;
-            // The power value is padded to two hex digits. For example, 5 gives "05" and 30 gives
-            // "1E".
-            string ss = integerPower.Value.ToString("X").Length == 1 ? "0" + integerPower.Value.ToString("X") : integerPower.Value.ToString("X");
-            string p = "05002F" + ss;
-            byte[] wtd = HexStringToByteArray(p + DLLCRC16.crc16(p));
-            if (AppConfig.SelPort == "RS232")
+            try
             {
-                if (ReaderPort.IsOpen)
+                // ATType 3 makes the serial DataReceived handler drop replies while no inventory runs.
+                ATType = 3;
+                // The power value is padded to two hex digits. For example, 5 gives "05" and 30 gives
+                // "1E".
+                string ss = integerPower.Value.ToString("X").Length == 1 ? "0" + integerPower.Value.ToString("X") : integerPower.Value.ToString("X");
+                string p = "05002F" + ss;
+                byte[] wtd = HexStringToByteArray(p + DLLCRC16.crc16(p));
+                if (AppConfig.SelPort == "RS232")
                 {
-                    ReaderPort.Write(wtd, 0, wtd.Length);
+                    if (ReaderPort.IsOpen)
+                    {
+                        ReaderPort.Write(wtd, 0, wtd.Length);
+                    }
+                    else
+                    {
+                        SetLog("串口已关闭，请检查是否设备正常");
+                        AppConfig.SendMsg(this, "串口已关闭，请检查是否设备正常");
+                        // A closed port sets nothing, so 设置成功 is not shown.
+                        return;
+                    }
                 }
                 else
                 {
-                    SetLog("串口已关闭，请检查是否设备正常");
-                    AppConfig.SendMsg(this, "串口已关闭，请检查是否设备正常");
+                    if (SocketPort.Connected)
+                    {
+                        // The reply is taken by the receive thread StartRead, which is already waiting
+                        // in Receive.
+                        SocketPort.Send(wtd);
+                    }
+                    else
+                    {
+                        SetLog("TCP已关闭，请检查是否设备正常");
+                        AppConfig.SendMsg(this, "TCP已关闭，请检查是否设备正常");
+                        return;
+                    }
                 }
+                AppConfig.SendMsg(this, "设置成功");
             }
-            else
+            catch (Exception ex)
             {
-                if (SocketPort.Connected)
-                {
-                    // The reply is taken by the receive thread StartRead, which is already waiting
-                    // in Receive.
-                    SocketPort.Send(wtd);
-                }
-                else
-                {
-                    SetLog("TCP已关闭，请检查是否设备正常");
-                    AppConfig.SendMsg(this, "TCP已关闭，请检查是否设备正常");
-                }
+                AppConfig.SendMsg(this, "设置错误，原因：" + ex.Message);
             }
-            AppConfig.SendMsg(this, "设置成功");
         }
         private void timer_inv_Tick(object sender, EventArgs e)
         {

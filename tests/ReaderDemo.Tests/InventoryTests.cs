@@ -1,7 +1,10 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Xunit;
@@ -106,6 +109,35 @@ namespace ReaderDemo.Tests
                 Assert.True(Ui.Until(() => Count(ui, "标签数据") > 0));
                 Stop(ui);
             }
+        }
+
+        [Fact]
+        public void ReaderGoneEndsInventoryAndPowerSettingWithTheReason()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Socket device = null;
+            // The reader answers get-info, then is switched off.
+            new Thread(() =>
+            {
+                device = listener.AcceptSocket();
+                byte[] data = new byte[64];
+                int len = device.Receive(data);
+                device.Send(ReaderSim.Reader.Bytes(new ReaderSim.Reader("302", new[] { Epc1 }).Answer(BitConverter.ToString(data, 0, len).Replace("-", ""))));
+            }) { IsBackground = true }.Start();
+            using (Ui ui = new Ui())
+            {
+                ui.Connect(((IPEndPoint)listener.LocalEndpoint).Port, "302");
+                Assert.True(ConnectTests.Connected(ui));
+                device.Close();
+                Start(ui);
+                Assert.True(Ui.Until(() => ui.Find<Button>("btIventoryG2").Text == "开始询查"));
+                Assert.StartsWith("询查错误，原因：", ui.Messages.Single());
+                ui.Click("btn_power");
+                Assert.StartsWith("设置错误，原因：", ui.Messages.Last());
+                Assert.True(ui.Form.Visible);
+            }
+            listener.Stop();
         }
 
         [Fact]
