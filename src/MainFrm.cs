@@ -22,9 +22,9 @@ namespace ReaderDemo
     {
         [DllImport("User32.dll", EntryPoint = "SendMessage")]
         private static extern int SendMessage(IntPtr hwnd, int wMsg, IntPtr wParam, string lParam);
-        public const int USER = 1024;
-        public const int WM_SENDTAG = USER + 101;
-        public const int WM_Real = USER + 102;
+        public const int WM_USER = 1024;
+        public const int WM_SENDTAG = WM_USER + 101;
+        public const int WM_Real = WM_USER + 102;
         string FileName = "";
         [DllImport("User32.dll", EntryPoint = "FindWindow")]
         public static extern IntPtr FindWindow(string lpClassName, string lpWindowName); //定义API函数
@@ -178,7 +178,7 @@ namespace ReaderDemo
                         {
                             SocketPort.Send(reset);
                             System.Threading.Thread.Sleep(100);
-                            byte[] Temp = new byte[USER];
+                            byte[] Temp = new byte[1024];
                             int len = SocketPort.Receive(Temp);
                             if (len > 0)
                             {
@@ -285,8 +285,8 @@ namespace ReaderDemo
                         int dr = ReaderPort.BytesToRead;
                         if (dr > 0)
                         {
-                            byte[] xOne = new byte[dr];
-                            ReaderPort.Read(xOne, 0, dr);
+                            byte[] stale = new byte[dr];
+                            ReaderPort.Read(stale, 0, dr);
                         }
                     }
                     // The counters and frame buffer are reset before IsRead is set, so the new
@@ -594,19 +594,19 @@ namespace ReaderDemo
                         foreach (string[] _Tag in _Tags)
                         {
                             _UII = _Tag[0];
-                            string Csall = _UII;
+                            string showdata = _UII;
                             // Text conversion applies only to EPC reads. TID data stays hex.
                             if (cbo_zascii.Checked && rb_tid.Checked == false)
                             {
-                                Csall = RFIDConvert.RFIDIsMatch(_UII);
+                                showdata = RFIDConvert.HexStringToAscii(_UII);
                             }
                             else if (cbo_zcn.Checked && rb_tid.Checked == false)
                             {
-                                Csall = RFIDConvert.GetChsFromHex(_UII);
+                                showdata = RFIDConvert.GetChsFromHex(_UII);
                             }
                             // The field order must match the split in DefWndProc: data, antenna,
                             // power, raw frame.
-                            string CrctData = Csall + "," + _Tag[1] + "," + _Tag[2] + "," + CrcTemp;
+                            string msgdata = showdata + "," + _Tag[1] + "," + _Tag[2] + "," + CrcTemp;
                             this.Invoke((EventHandler)delegate
                             {
                                 IntPtr Intptr = IntPtr.Zero;
@@ -616,7 +616,7 @@ namespace ReaderDemo
                                 Intptr = FindWindow(null, "UHFReaderDEMO");
                                 if (Intptr != IntPtr.Zero)
                                 {
-                                    SendMessage(Intptr, WM_SENDTAG, IntPtr.Zero, CrctData);
+                                    SendMessage(Intptr, WM_SENDTAG, IntPtr.Zero, msgdata);
                                 }
                             });
                         }
@@ -698,13 +698,13 @@ namespace ReaderDemo
                             dt.Rows[dt.Rows.IndexOf(resultrows[0])]["LAT"] = LAT;
                         }
                     }
-                    bool b = false;
+                    bool bound = false;
                     // The check runs before DataSource is assigned, so headers and widths are set
                     // only when the grid is first bound.
-                    b = dataGridInventory.DataSource == null ? false : true;
+                    bound = dataGridInventory.DataSource == null ? false : true;
                     lbl_Zqty.Text = dt.Rows.Count.ToString();
                     dataGridInventory.DataSource = dt;
-                    if (b == false)
+                    if (bound == false)
                     {
                         dataGridInventory.Columns["Lxh"].HeaderText = "序号";
                         dataGridInventory.Columns["Lxh"].Width = 80;
@@ -792,14 +792,14 @@ namespace ReaderDemo
                             dt.Rows[dt.Rows.IndexOf(resultrows[0])]["LAT"] = LAT;
                         }
                     }
-                    bool b = false;
-                    b = dataGridreal.DataSource == null ? false : true;
+                    bool bound = false;
+                    bound = dataGridreal.DataSource == null ? false : true;
                     // _RealSum counts every report, while the row count counts distinct tags.
                     _RealSum++;
                     lbl_realSum.Text = _RealSum.ToString();
                     lbl_realCount.Text = dt.Rows.Count.ToString();
                     dataGridreal.DataSource = dt;
-                    if (b == false)
+                    if (bound == false)
                     {
                         dataGridreal.Columns["Lxh"].HeaderText = "序号";
                         dataGridreal.Columns["Lxh"].Width = 60;
@@ -1123,8 +1123,8 @@ namespace ReaderDemo
                     if (!cbo_hex.Checked)
                     {
                         // Any character outside 0-9/A-F, or any whitespace, rejects the input.
-                        var isHexNum = @"([^A-Fa-f0-9]|\s+?)+";
-                        if (Regex.IsMatch(s, isHexNum))
+                        var notHexNum = @"([^A-Fa-f0-9]|\s+?)+";
+                        if (Regex.IsMatch(s, notHexNum))
                         {
                             AppConfig.SendMsg(this, "非16进制字符不能生成，请遵守0~9 A~F 生成规则！");
                             return;
@@ -1180,7 +1180,7 @@ namespace ReaderDemo
                         if (cbo_hex.Checked)
                         {
                             ASCII = s;
-                            s = RFIDConvert.HexStringToString(s);
+                            s = RFIDConvert.AsciiToHexString(s);
                         }
                         // Each value is added in_copy times, numbered continuously across the
                         // list.
@@ -1214,8 +1214,8 @@ namespace ReaderDemo
                     string s = string.Format("{0}{1}", q, h);
                     if (!cbo_hex.Checked)
                     {
-                        var isHexNum = @"([^A-Fa-f0-9]|\s+?)+";
-                        if (Regex.IsMatch(s, isHexNum))
+                        var notHexNum = @"([^A-Fa-f0-9]|\s+?)+";
+                        if (Regex.IsMatch(s, notHexNum))
                         {
                             AppConfig.SendMsg(this, "非16进制字符不能生成，请遵守0~9 A~F 生成规则！");
                             return;
@@ -1234,7 +1234,7 @@ namespace ReaderDemo
                     if (cbo_hex.Checked)
                     {
                         ASCII = s;
-                        s = RFIDConvert.HexStringToString(s);
+                        s = RFIDConvert.AsciiToHexString(s);
                     }
                     for (int i = 1; i <= in_sum.Value; i++)
                     {
@@ -1327,7 +1327,7 @@ namespace ReaderDemo
                                 if (!hex)
                                 {
                                     ASCII = s;
-                                    ss = RFIDConvert.HexStringToString(s);
+                                    ss = RFIDConvert.AsciiToHexString(s);
                                 }
                                 MImportData Data = new MImportData();
                                 Data.LASCII = ASCII;
@@ -1376,7 +1376,7 @@ namespace ReaderDemo
                             if (!hex)
                             {
                                 ASCII = line;
-                                line = RFIDConvert.HexStringToString(line);
+                                line = RFIDConvert.AsciiToHexString(line);
                             }
                             MImportData Data = new MImportData();
                             Data.LASCII = ASCII;
@@ -1440,8 +1440,8 @@ namespace ReaderDemo
                     string temp = string.Format("{0}{1}", (ss.Length / 2 + 2).ToString("X2"), ss);
                     // The CRC is appended after the length-prefixed body, so the reader can check
                     // the whole command.
-                    string writeInt32 = string.Format("{0}{1}", temp, DLLCRC16.crc16(temp));
-                    byte[] wtd = HexStringToByteArray(writeInt32);
+                    string writeAT = string.Format("{0}{1}", temp, DLLCRC16.crc16(temp));
+                    byte[] wtd = HexStringToByteArray(writeAT);
                     if (AppConfig.SelPort == "RS232")
                     {
                         ReaderPort.Write(wtd, 0, wtd.Length);
@@ -1452,7 +1452,7 @@ namespace ReaderDemo
                     }
                     // A pause after sending, before the command is logged.
                     System.Threading.Thread.Sleep(100);
-                    SetLog("数据写入AT指令：" + writeInt32);
+                    SetLog("数据写入AT指令：" + writeAT);
                 }
                 catch (Exception ex)
                 {
@@ -1709,7 +1709,7 @@ namespace ReaderDemo
         {
             Socket client = (Socket)ParObject;
             IPEndPoint ClientPoint = (IPEndPoint)client.RemoteEndPoint;
-            byte[] data = new byte[USER];
+            byte[] data = new byte[1024];
             IPAddress ip = ClientPoint.Address;
             int nport = ClientPoint.Port;
             int Recv = 0;
@@ -1789,17 +1789,17 @@ namespace ReaderDemo
                         return;
                     }
                     string Strqian = "EE00";
-                    int v1 = _TemData.IndexOf(Strqian);
+                    int markIdx = _TemData.IndexOf(Strqian);
                     // Each frame start lies 4 hex characters before the "EE00" marker. If the
                     // marker is missing (-1) or too close to the front to have that prefix, 4
                     // characters are dropped and the search repeats.
-                    if (v1 < 4)
+                    if (markIdx < 4)
                     {
                         _TemData = _TemData.Substring(4);
                         continue;
                     }
                     else
-                        _TemData = _TemData.Substring(v1 - 4); //去掉多余的0
+                        _TemData = _TemData.Substring(markIdx - 4); //去掉多余的0
 
                     // The frame length comes from its first byte, as in USplitData. A frame that
                     // has not fully arrived is left in the buffer for the next receive.
@@ -1825,21 +1825,21 @@ namespace ReaderDemo
                     string Lrssi = Crctemp.Substring(Crctemp.Length - 6, 2);
                     this.Invoke((EventHandler)delegate
                     {
-                        string Csall = Ldata;
+                        string showdata = Ldata;
                         if (checkBoxX1.Checked)
                         {
-                            Csall = RFIDConvert.GetChsFromHex(Ldata);
+                            showdata = RFIDConvert.GetChsFromHex(Ldata);
                         }
                         else if (checkBoxX2.Checked)
                         {
-                            Csall = RFIDConvert.RFIDIsMatch(Ldata);
+                            showdata = RFIDConvert.HexStringToAscii(Ldata);
                         }
-                        string CrctData = Csall + "," + AntStr + "," + Lrssi + "," + IP + "," + Crctemp;
+                        string msgdata = showdata + "," + AntStr + "," + Lrssi + "," + IP + "," + Crctemp;
                         IntPtr Intptr = IntPtr.Zero;
                         Intptr = FindWindow(null, "UHFReaderDEMO");
                         if (Intptr != IntPtr.Zero)
                         {
-                            SendMessage(Intptr, WM_Real, IntPtr.Zero, CrctData);
+                            SendMessage(Intptr, WM_Real, IntPtr.Zero, msgdata);
                         }
                     });
                 }

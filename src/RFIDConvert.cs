@@ -11,7 +11,7 @@ namespace ReaderDemo
         /// <summary>
         /// 十六进制转ASCII文本
         /// </summary>
-        public static string RFIDIsMatch(string hex)
+        public static string HexStringToAscii(string hex)
         {
             return Encoding.ASCII.GetString(MainFrm.HexStringToByteArray(hex));
         }
@@ -27,7 +27,7 @@ namespace ReaderDemo
         /// <summary>
         /// ASCII文本转十六进制
         /// </summary>
-        public static string HexStringToString(string text)
+        public static string AsciiToHexString(string text)
         {
             return BitConverter.ToString(Encoding.ASCII.GetBytes(text)).Replace("-", "");
         }

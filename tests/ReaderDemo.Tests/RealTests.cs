@@ -80,7 +80,7 @@ namespace ReaderDemo.Tests
                 Assert.True(Ui.Until(() => clients.Items.Count == 2));
                 string[][] tags = { new[] { "TAG-A001", "TAG-A002" }, new[] { "TAG-B001", "TAG-B002" } };
                 Thread[] pushes = Enumerable.Range(0, 2).Select(i => new Thread(() =>
-                    ReaderSim.Reader.Push(readers[i].GetStream(), 40, tags[i].Select(RFIDConvert.HexStringToString).ToArray()))).ToArray();
+                    ReaderSim.Reader.Push(readers[i].GetStream(), 40, tags[i].Select(RFIDConvert.AsciiToHexString).ToArray()))).ToArray();
                 foreach (Thread push in pushes) push.Start();
                 Assert.True(Ui.Until(() => pushes.All(p => !p.IsAlive)));
                 Ui.Pump(500);
