@@ -253,7 +253,7 @@ namespace ReaderDemo
             // 
             // writeEpc
             // 
-            this.writeEpc.Tick += new System.EventHandler(this.wrtieEpc_Tick);
+            this.writeEpc.Tick += new System.EventHandler(this.writeEpc_Tick);
             // 
             // timer_inv
             // 

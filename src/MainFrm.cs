@@ -1094,14 +1094,14 @@ namespace ReaderDemo
                 {
                     Task.Run(() =>
                     {
-                        NowrireDataGenerate();
+                        NoLSWriteDataGenerate();
                     });
                 }
                 else
                 {
                     Task.Run(() =>
                     {
-                        wrireDataGenerate();
+                        WriteDataGenerate();
                     });
                 }
             }
@@ -1111,7 +1111,7 @@ namespace ReaderDemo
             }
         }
 
-        private void wrireDataGenerate()
+        private void WriteDataGenerate()
         {
             this.Invoke((EventHandler)delegate
             {
@@ -1203,7 +1203,7 @@ namespace ReaderDemo
                 btn_import.Enabled = true;
             });
         }
-        private void NowrireDataGenerate()
+        private void NoLSWriteDataGenerate()
         {
             this.Invoke((EventHandler)delegate
             {
@@ -1424,7 +1424,7 @@ namespace ReaderDemo
                 AppConfig.SendMsg(this, "数据写入错误，原因：" + ex.Message);
             }
         }
-        private void wrtieEpc_Tick(object sender, EventArgs e)
+        private void writeEpc_Tick(object sender, EventArgs e)
         {
             if (IsWrite)
             {
