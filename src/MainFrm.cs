@@ -105,7 +105,6 @@ namespace ReaderDemo
                     if (ReaderPort.IsOpen)
                     {
                         ReaderPort.Close();
-                        lbl_Status.Text = "";
                         lbl_Status.Text = "状态：离线";
                         AppConfig.SendMsg(this, "断开连接成功");
                         gb_inv.Enabled = false;
@@ -368,9 +367,7 @@ namespace ReaderDemo
                 {
                     byte[] Temp = new byte[len];
                     ReaderPort.Read(Temp, 0, Temp.Length);
-                    byte[] data = new byte[len];
-                    Array.Copy(Temp, data, len);
-                    string strdata = BitConverter.ToString(data).Replace("-", "");
+                    string strdata = BitConverter.ToString(Temp).Replace("-", "");
                     if (strdata.Length > 5)
                     {
                         if (ATType == 0)//链接电脑端
@@ -609,11 +606,9 @@ namespace ReaderDemo
                             string msgdata = showdata + "," + _Tag[1] + "," + _Tag[2] + "," + CrcTemp;
                             this.Invoke((EventHandler)delegate
                             {
-                                IntPtr Intptr = IntPtr.Zero;
-
                                 // The message is sent to this program's own window, found by its
                                 // title. DefWndProc then updates the grid on the UI thread.
-                                Intptr = FindWindow(null, "UHFReaderDEMO");
+                                IntPtr Intptr = FindWindow(null, "UHFReaderDEMO");
                                 if (Intptr != IntPtr.Zero)
                                 {
                                     SendMessage(Intptr, WM_SENDTAG, IntPtr.Zero, msgdata);
@@ -692,16 +687,15 @@ namespace ReaderDemo
                             Lqty++;
                             // A repeat read only bumps the count and refreshes antenna, RSSI and
                             // frame. The first-read time is kept.
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["Lqty"] = Lqty.ToString();
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["Lant"] = Lant;
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["Lrssi"] = Lrssi;
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["LAT"] = LAT;
+                            resultrows[0]["Lqty"] = Lqty.ToString();
+                            resultrows[0]["Lant"] = Lant;
+                            resultrows[0]["Lrssi"] = Lrssi;
+                            resultrows[0]["LAT"] = LAT;
                         }
                     }
-                    bool bound = false;
                     // The check runs before DataSource is assigned, so headers and widths are set
                     // only when the grid is first bound.
-                    bound = dataGridInventory.DataSource == null ? false : true;
+                    bool bound = dataGridInventory.DataSource != null;
                     lbl_Zqty.Text = dt.Rows.Count.ToString();
                     dataGridInventory.DataSource = dt;
                     if (bound == false)
@@ -786,14 +780,13 @@ namespace ReaderDemo
                         {
                             int Lqty = int.Parse(resultrows[0]["Lqty"].ToString());
                             Lqty++;
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["Lqty"] = Lqty.ToString();
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["Lant"] = Lant;
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["Lrssi"] = Lrssi;
-                            dt.Rows[dt.Rows.IndexOf(resultrows[0])]["LAT"] = LAT;
+                            resultrows[0]["Lqty"] = Lqty.ToString();
+                            resultrows[0]["Lant"] = Lant;
+                            resultrows[0]["Lrssi"] = Lrssi;
+                            resultrows[0]["LAT"] = LAT;
                         }
                     }
-                    bool bound = false;
-                    bound = dataGridreal.DataSource == null ? false : true;
+                    bool bound = dataGridreal.DataSource != null;
                     // _RealSum counts every report, while the row count counts distinct tags.
                     _RealSum++;
                     lbl_realSum.Text = _RealSum.ToString();
@@ -840,11 +833,11 @@ namespace ReaderDemo
                 {
                     // The fields are read at fixed hex offsets of the reply: address at 2–3,
                     // version at 8–11, power at 20–21.
-                    AppConfig.APPReaderConfig.version = Convert.ToString(temp.Substring(8, 4)).PadLeft(2, '0');
-                    AppConfig.APPReaderConfig.adr = Convert.ToString(temp.Substring(2, 2)).PadLeft(2, '0');
+                    AppConfig.APPReaderConfig.version = temp.Substring(8, 4).PadLeft(2, '0');
+                    AppConfig.APPReaderConfig.adr = temp.Substring(2, 2).PadLeft(2, '0');
                     // Power is a hex byte. For example, "1E" gives 30, which matches
                     // integerPower's 0–30 range.
-                    AppConfig.APPReaderConfig.Power = int.Parse(Convert.ToString(temp.Substring(20, 2)).PadLeft(2, '0'), System.Globalization.NumberStyles.HexNumber);
+                    AppConfig.APPReaderConfig.Power = int.Parse(temp.Substring(20, 2).PadLeft(2, '0'), System.Globalization.NumberStyles.HexNumber);
                     integerPower.Value = AppConfig.APPReaderConfig.Power;
                     gb_inv.Enabled = true;
                     gb_power.Enabled = true;
@@ -922,7 +915,7 @@ namespace ReaderDemo
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
         /// <summary>
@@ -1171,11 +1164,11 @@ namespace ReaderDemo
                         string ASCII = "";
                         // The counter text replaces the same number of trailing prefix characters.
                         // The suffix is then appended.
-                        s = string.Format("{0}{1}{2}", q.Substring(0, q.Length - lsstr.ToString().Length), lsstr, h);
+                        s = string.Format("{0}{1}{2}", q.Substring(0, q.Length - lsstr.Length), lsstr, h);
 
                         // The prefix keeps the replaced digits, so the next round builds on the
                         // latest serial.
-                        q = string.Format("{0}{1}", q.Substring(0, q.Length - lsstr.ToString().Length), lsstr);
+                        q = string.Format("{0}{1}", q.Substring(0, q.Length - lsstr.Length), lsstr);
 
                         if (cbo_hex.Checked)
                         {
@@ -1294,100 +1287,96 @@ namespace ReaderDemo
         }
         private List<MImportData> GetFileData(string FileName, bool hex, bool Import_for, bool Import_qty)
         {
-            Func<List<MImportData>> func = new Func<List<MImportData>>(() =>
+            List<MImportData> list = new List<MImportData>();
+            using (StreamReader objReader = new StreamReader(FileName))
             {
-                List<MImportData> list = new List<MImportData>();
-                using (StreamReader objReader = new StreamReader(FileName))
-                {
-                    // The first line is treated as a header and skipped.
-                    objReader.ReadLine();
+                // The first line is treated as a header and skipped.
+                objReader.ReadLine();
 
-                    while (!objReader.EndOfStream)
+                while (!objReader.EndOfStream)
+                {
+                    string ASCII = "";
+                    string line = objReader.ReadLine();
+                    if (string.IsNullOrEmpty(line))
                     {
-                        string ASCII = "";
-                        string line = objReader.ReadLine();
-                        if (string.IsNullOrEmpty(line))
+                        continue;
+                    }
+                    if (Import_for)//第一列是ASCII 二列是数量
+                    {
+                        string[] Temarry = line.Split(',');
+                        // The row needs a second comma-separated field. An empty quantity field
+                        // skips the row.
+                        if (string.IsNullOrEmpty(Temarry[1]))
                         {
                             continue;
                         }
-                        if (Import_for)//第一列是ASCII 二列是数量
+                        int qty = int.Parse(Temarry[1]);
+                        string s = Temarry[0].Trim();
+                        for (int i = 0; i < qty; i++)
                         {
-                            string[] Temarry = line.Split(',');
-                            // The row needs a second comma-separated field. An empty quantity field
-                            // skips the row.
-                            if (string.IsNullOrEmpty(Temarry[1]))
-                            {
-                                continue;
-                            }
-                            int qty = int.Parse(Temarry[1]);
-                            string s = Temarry[0].Trim();
-                            for (int i = 0; i < qty; i++)
-                            {
-                                string ss = s;
-                                if (!hex)
-                                {
-                                    ASCII = s;
-                                    ss = RFIDConvert.AsciiToHexString(s);
-                                }
-                                MImportData Data = new MImportData();
-                                Data.LASCII = ASCII;
-                                Data.LEPC = ss;
-                                list.Add(Data);
-                            }
-                        }
-                        else if (Import_qty)//生成流水
-                        {
-                            string[] Temarry = line.Split(',');
-                            if (string.IsNullOrEmpty(Temarry[1]))
-                            {
-                                continue;
-                            }
-                            int qty = int.Parse(Temarry[1]);
-                            string s = Temarry[0].Trim();
-                            int p_qty = 1;
-                            for (int i = 0; i < qty; i++)
-                            {
-                                // The serial is the base text plus a 3-digit running number. For
-                                // example, base "AB" with the third copy gives "AB003".
-                                string fs = string.Format("{0}{1}", s, p_qty.ToString().PadLeft(3, '0'));
-                                // Leading zeros are added until the length is a multiple of 4, for at
-                                // most 5 tries. For example, "AB001" (5 characters) becomes
-                                // "000AB001".
-                                for (int h = 0; h < 5; h++)
-                                {
-                                    if (fs.Length % 4 != 0)
-                                    {
-                                        fs = fs.Insert(0, "0");
-                                    }
-                                    if (fs.Length % 4 == 0)
-                                    {
-                                        break;
-                                    }
-                                }
-                                MImportData Data = new MImportData();
-                                Data.LASCII = ASCII;
-                                Data.LEPC = fs;
-                                list.Add(Data);
-                                p_qty++;
-                            }
-                        }
-                        else
-                        {
+                            string ss = s;
                             if (!hex)
                             {
-                                ASCII = line;
-                                line = RFIDConvert.AsciiToHexString(line);
+                                ASCII = s;
+                                ss = RFIDConvert.AsciiToHexString(s);
                             }
                             MImportData Data = new MImportData();
                             Data.LASCII = ASCII;
-                            Data.LEPC = line;
+                            Data.LEPC = ss;
                             list.Add(Data);
                         }
                     }
+                    else if (Import_qty)//生成流水
+                    {
+                        string[] Temarry = line.Split(',');
+                        if (string.IsNullOrEmpty(Temarry[1]))
+                        {
+                            continue;
+                        }
+                        int qty = int.Parse(Temarry[1]);
+                        string s = Temarry[0].Trim();
+                        int p_qty = 1;
+                        for (int i = 0; i < qty; i++)
+                        {
+                            // The serial is the base text plus a 3-digit running number. For
+                            // example, base "AB" with the third copy gives "AB003".
+                            string fs = string.Format("{0}{1}", s, p_qty.ToString().PadLeft(3, '0'));
+                            // Leading zeros are added until the length is a multiple of 4, for at
+                            // most 5 tries. For example, "AB001" (5 characters) becomes
+                            // "000AB001".
+                            for (int h = 0; h < 5; h++)
+                            {
+                                if (fs.Length % 4 != 0)
+                                {
+                                    fs = fs.Insert(0, "0");
+                                }
+                                if (fs.Length % 4 == 0)
+                                {
+                                    break;
+                                }
+                            }
+                            MImportData Data = new MImportData();
+                            Data.LASCII = ASCII;
+                            Data.LEPC = fs;
+                            list.Add(Data);
+                            p_qty++;
+                        }
+                    }
+                    else
+                    {
+                        if (!hex)
+                        {
+                            ASCII = line;
+                            line = RFIDConvert.AsciiToHexString(line);
+                        }
+                        MImportData Data = new MImportData();
+                        Data.LASCII = ASCII;
+                        Data.LEPC = line;
+                        list.Add(Data);
+                    }
                 }
-                return list;
-            });
-            return func.Invoke();
+            }
+            return list;
         }
         private void btn_write_Click(object sender, EventArgs e)
         {
@@ -1498,12 +1487,8 @@ namespace ReaderDemo
         }
         private bool ExportExcel(DataTable dt, string FileName)
         {
-            Func<bool> func = new Func<bool>(() =>
-            {
-                ExcelHelper Export = new ExcelHelper();
-                return Export.RenderToExcel(dt, FileName);
-            });
-            return func.Invoke();
+            ExcelHelper Export = new ExcelHelper();
+            return Export.RenderToExcel(dt, FileName);
         }
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
@@ -1544,7 +1529,7 @@ namespace ReaderDemo
                 ATType = 3;
                 // The power value is padded to two hex digits. For example, 5 gives "05" and 30 gives
                 // "1E".
-                string ss = integerPower.Value.ToString("X").Length == 1 ? "0" + integerPower.Value.ToString("X") : integerPower.Value.ToString("X");
+                string ss = integerPower.Value.ToString("X2");
                 string p = "05002F" + ss;
                 byte[] wtd = HexStringToByteArray(p + DLLCRC16.crc16(p));
                 if (AppConfig.SelPort == "RS232")
@@ -1600,8 +1585,7 @@ namespace ReaderDemo
         {
             if (BlgServer)
             {
-                int i = 0;
-                for (i = 0; i < 100; i++)
+                for (int i = 0; i < 100; i++)
                 {
                     // The client table has 100 fixed slots, and a free slot has a null ip.
                     if (tcplist.tempSocket[i] != null)
@@ -1674,10 +1658,9 @@ namespace ReaderDemo
                 try
                 {
                     Socket client = newsock.Accept();
-                    int i = 0;
                     // A client takes the first free slot. With all 100 taken it is still served
                     // but not listed.
-                    for (i = 0; i < 100; i++)
+                    for (int i = 0; i < 100; i++)
                     {
                         if (tcplist.ip[i] == null)
                         {
@@ -1835,8 +1818,7 @@ namespace ReaderDemo
                             showdata = RFIDConvert.HexStringToAscii(Ldata);
                         }
                         string msgdata = showdata + "," + AntStr + "," + Lrssi + "," + IP + "," + Crctemp;
-                        IntPtr Intptr = IntPtr.Zero;
-                        Intptr = FindWindow(null, "UHFReaderDEMO");
+                        IntPtr Intptr = FindWindow(null, "UHFReaderDEMO");
                         if (Intptr != IntPtr.Zero)
                         {
                             SendMessage(Intptr, WM_Real, IntPtr.Zero, msgdata);
@@ -1955,15 +1937,9 @@ namespace ReaderDemo
         }
         private DataTable GetExcelData()
         {
-            Func<DataTable> func = new Func<DataTable>(() =>
-            {
-                ExcelHelper eh = new ExcelHelper();
-                string err = "";
-                DataTable dt = eh.ExcelToTable(FileName, out err);
-
-                return dt;
-            });
-            return func.Invoke();
+            ExcelHelper eh = new ExcelHelper();
+            string err = "";
+            return eh.ExcelToTable(FileName, out err);
         }
 
         private void metroTabItem2_Click(object sender, EventArgs e)
