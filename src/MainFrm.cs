@@ -1574,7 +1574,7 @@ namespace ReaderDemo
             {
                 // The timer fires every 10 ms, so TMs counts roughly elapsed milliseconds. Missed
                 // ticks are not made up.
-                TMs += 10;
+                TMs += timer_inv.Interval;
                 lbl_zms.Text = TMs.ToString();
             }
         }
